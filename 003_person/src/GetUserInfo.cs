@@ -1,0 +1,79 @@
+namespace person
+{
+    using System;
+    using System.Data;
+    using System.Web.Profile;
+    using System.Data.SqlClient;
+    using System.Web;
+    using System.Web.Security;
+    using System.Web.UI;
+    using System.Web.UI.WebControls;
+    using System.Web.UI.WebControls.WebParts;
+    using System.Web.UI.HtmlControls;
+    
+    
+    public class GetUserInfo : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+    {
+        // The return type of the method that is expression evaluated in markup cannot be determined, so the method will not be accessable from code behind. To workaround this issue assign the return value to a Page member.
+        public string str1;
+
+        protected DropDownList dpName;
+        protected Button Button1;
+        protected HtmlForm Form1;
+        
+        protected void Page_Load(object sender, System.EventArgs e)
+        {
+            if ((Page.IsPostBack == false))
+            {
+                // Put user code to initialize the page here
+                SqlConnection thisConn;
+                thisConn = DB.createConn();
+                
+                string sql = "SELECT UserID, UserName FROM tblUser  ";
+                if (Session["User"].ToString() != "")
+                {
+                    sql += "where UserName=@UserName";
+                }
+                SqlDataAdapter upd = new SqlDataAdapter(sql, thisConn);
+                upd.SelectCommand.Parameters.AddWithValue("@UserName", Session["User"].ToString());
+                DataSet rs = new DataSet();
+                upd.Fill(rs, "tblUser");
+                foreach (DataRow r in rs.Tables[0].Rows)
+                {
+                    dpName.Items.Add(r["UserID"].ToString() + "-" + r["UserName"].ToString());
+                }
+                
+                sql = "SELECT 名称 FROM 会员类型  ";
+                SqlDataAdapter upd1 = new SqlDataAdapter(sql, thisConn);
+                DataSet rs1 = new DataSet();
+                upd1.Fill(rs1, "会员类型");
+                sql = "SELECT * FROM 商品";
+                SqlDataAdapter upd2 = new SqlDataAdapter(sql, thisConn);
+                DataSet rs2 = new DataSet();
+                upd2.Fill(rs2, "商品");
+            }
+        }
+        
+        protected void Button1_Click(object sender, System.EventArgs e)
+        {
+            WebService b = new WebService();
+            str1 = b.GetUserInfo(dpName.Text.Split('-')[0]);
+        }
+        
+        protected DefaultProfile Profile
+        {
+            get
+            {
+                return ((DefaultProfile)(this.Context.Profile));
+            }
+        }
+        
+        protected HttpApplication ApplicationInstance
+        {
+            get
+            {
+                return this.Context.ApplicationInstance;
+            }
+        }
+    }
+}
