@@ -1,4 +1,4 @@
-<%@ Page language="c#" Src="add_tzs.aspx.cs" AutoEventWireup="true" Inherits="person.admin.add_tzs" %>
+<%@ Page language="c#" CodeBehind="add_tzs.aspx.cs" AutoEventWireup="true" Inherits="person.admin.add_tzs" %>
 <%@ Register TagPrefix="uc1" TagName="UnApply" Src="UnApply.ascx" %>
 <%@ Register TagPrefix="uc1" TagName="dP" Src="dP.ascx" %>
 <HTML>

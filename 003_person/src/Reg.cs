@@ -12,24 +12,10 @@ namespace person
     using System.Web.UI.HtmlControls;
     
     
-    public class Reg : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+    public partial class Reg : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
     {
         public string kind;
 
-        protected DropDownList dplBm;
-        protected DropDownList dplSex;
-        protected TextBox txtUserName;
-        protected TextBox txtPsw;
-        protected TextBox txtPsw1;
-        protected Label Label1;
-        protected TextBox txtWeight;
-        protected TextBox txtOld;
-        protected Label Label2;
-        protected TextBox txtHeight;
-        protected TextBox txtZh;
-        protected TextBox txtNode;
-        protected Button Button1;
-        protected HtmlForm form1;
         
         protected void Button1_Click(object sender, System.EventArgs e)
         {

@@ -6,12 +6,8 @@ using System.Web.UI.HtmlControls;
 
 namespace person
 {
-	public class uLogin : System.Web.UI.Page
+	public partial class uLogin : System.Web.UI.Page
 	{
-		protected TextBox tname;
-		protected TextBox tpass;
-		protected Button Button1;
-		protected HtmlForm form1;
 		 
 		protected void Page_Load(object sender, System.EventArgs e)
 		{

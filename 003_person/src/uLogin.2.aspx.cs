@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 
 namespace person
 {
-public partial class uLogin : System.Web.UI.Page
+public partial class txl_login : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {

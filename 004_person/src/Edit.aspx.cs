@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 
 namespace person
 {
-    public partial class Reg : System.Web.UI.Page
+    public partial class Edit : System.Web.UI.Page
     {
         public string newid;
 

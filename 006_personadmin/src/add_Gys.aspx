@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" ValidateRequest="false" CodeFile="add_gys.aspx.cs" Inherits="person.admin.add_gys" %>
+<%@ Page Language="C#" AutoEventWireup="true" ValidateRequest="false" CodeBehind="add_gys.aspx.cs" Inherits="person.admin.add_gys" %>
 <%@ Register TagPrefix="FTB" Namespace="FreeTextBoxControls" Assembly="FreeTextBox" %>
 <HTML>
 	<HEAD>

@@ -13,7 +13,7 @@ namespace person.admin
 	/// Edits one 商品 row by id: fills the form from it on first load and writes the edited fields
 	/// back on submit.
 	/// </summary>
-	public class disp_gys : System.Web.UI.Page
+	public class admin_disp_gys : System.Web.UI.Page
 	{
 		public string newid;
 		public DataRow ProductRow;

@@ -13,7 +13,7 @@ namespace person.admin
 	/// Answers one complaint chosen by the id query parameter; subject and customer text are
 	/// read-only, and only the reply is written.
 	/// </summary>
-	public class admin_re : System.Web.UI.Page
+	public class admin_re_ts : System.Web.UI.Page
 	{
 		public string id;
 		public DataRow dr;

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="edit_tzs.aspx.cs" Inherits="person.admin.edit_tzs" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="edit_tzs.aspx.cs" Inherits="person.admin.edit_tzs" %>
 <HTML>
 	<HEAD>
 	</HEAD>

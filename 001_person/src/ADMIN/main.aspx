@@ -1,4 +1,4 @@
-<%@ Page language="c#" Inherits="person.admin.main" CodeFile="main.aspx.cs" %>
+<%@ Page language="c#" Inherits="person.admin.main" CodeBehind="main.aspx.cs" %>
 <HTML>
 	<HEAD>
 		<title>网上商城</title>

@@ -1,4 +1,4 @@
-<%@ Page Language="c#" Inherits="person.admin.add_gys" CodeFile="add_gys.aspx.cs" ValidateRequest="false" %>
+<%@ Page Language="c#" Inherits="person.admin.add_gys" CodeBehind="add_gys.aspx.cs" ValidateRequest="false" %>
 <%@ Register TagPrefix="FTB" Namespace="FreeTextBoxControls" Assembly="FreeTextBox" %>
 <HTML>
 	<HEAD>

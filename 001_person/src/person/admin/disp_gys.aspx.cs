@@ -9,7 +9,7 @@ using System.Data.SqlTypes;
 
 namespace person.admin
 {
-    public partial class disp_gys : System.Web.UI.Page
+    public partial class sheet_gys : System.Web.UI.Page
     {
 
         protected void Page_Load(object sender, System.EventArgs e)

@@ -1,4 +1,4 @@
-<%@ Page Language="c#" Inherits="person.admin.open_close" CodeFile="open_close.aspx.cs" %>
+<%@ Page Language="c#" Inherits="person.admin.open_close" CodeBehind="open_close.aspx.cs" %>
 <HTML>
 	<HEAD>
 		<title>网上商城</title>

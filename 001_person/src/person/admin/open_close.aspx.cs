@@ -136,4 +136,11 @@ namespace person.admin
         }
         #endregion
     }
+
+    /// <summary>
+    /// The start-service page: it only shows its markup.
+    /// </summary>
+    public class open_close : Page
+    {
+    }
 }

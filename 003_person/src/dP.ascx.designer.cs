@@ -1,0 +1,5 @@
+public partial class ADMIN_dP
+{
+    protected System.Web.UI.WebControls.DropDownList dpName;
+    protected System.Web.UI.WebControls.Button Button1;
+}
