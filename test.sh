@@ -11,7 +11,7 @@ export SITE_URL=http://127.0.0.1:$PORT/
 SITE=$SITE_DIR bash start.sh "$PORT" > "$SITE_DIR.log" 2>&1 &
 server=$!
 for _ in $(seq 120); do
-  curl -s -o /dev/null "$SITE_URL" && break
+  curl -sf -o /dev/null "${SITE_URL}person/Reg.aspx" && break
   kill -0 $server 2>/dev/null || { cat "$SITE_DIR.log"; exit 1; }
   sleep 1
 done

@@ -29,7 +29,7 @@ namespace person
                 HyperLink2.Visible = true;
                 hpEdit.Visible = true;
                 hlpOver.Visible = true;
-                hpEdit.NavigateUrl = "edit.aspx?id=" + Session["User"];
+                hpEdit.NavigateUrl = "Edit.aspx?id=" + Session["User"];
                 Label1.Text = Session["User"] + "已经登陆了";
                 if (((string)Session["kind"]) == "1")
                 {

@@ -1,0 +1,22 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetUserInfoFk.aspx.cs" Inherits="person.GetUserInfoFk" %>
+<html>
+<body>
+    <form id="Form1" method="post" runat="server">
+        <table>
+            <tr>
+              <td>
+                    <asp:DropDownList ID="dpName" runat="server"></asp:DropDownList>
+                    &nbsp; &nbsp;
+              <asp:Button ID="Button1" runat="server" Text="获取数据" OnClick="Button1_Click" /></td>
+            </tr>
+            <tr>
+              <td height="2" bgcolor="#000000"></td>
+            </tr>
+            <tr>
+                <td style="height: 21px">
+                    <%= str1 %>                </td>
+            </tr>
+        </table>
+    </form>
+</body>
+</html>
