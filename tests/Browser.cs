@@ -1,8 +1,9 @@
 using System.Diagnostics;
 using System.Net;
 using System.Text.RegularExpressions;
+using Xunit;
 
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
 /// A browser of the started site (test.sh gives its address and folder): keeps cookies, gets pages,
@@ -13,6 +14,7 @@ public class Browser
     static readonly string Url = Environment.GetEnvironmentVariable("SITE_URL") ?? "http://127.0.0.1:8080/";
     static readonly string Dir = Environment.GetEnvironmentVariable("SITE_DIR") ?? "../site";
     readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Url) };
+    public Browser() => http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Safari/537.36");
     string page;
 
     public string Html { get; private set; }
@@ -54,6 +56,15 @@ public class Browser
         return Html = http.PostAsync(target, new FormUrlEncodedContent(form)).Result.Content.ReadAsStringAsync().Result;
     }
 
+    /// <summary>Clicks the first postback link (a LinkButton) that follows the given text, as its script does.</summary>
+    public string ClickAfter(string text, string linkText)
+    {
+        string rest = Html.Substring(Html.IndexOf(text));
+        Match link = Regex.Match(rest, @"__doPostBack\((?:&#39;|&quot;|')([^&'""]+)[^>]*>" + linkText);
+        Assert.True(link.Success, linkText + " after " + text);
+        return Post(null, "__EVENTTARGET", link.Groups[1].Value, "__EVENTARGUMENT", "");
+    }
+
     /// <summary>Logs in through the member login page as a new approved member of the given type.</summary>
     public string LoginAsNewMember(string memberType = "普通会员")
     {
@@ -80,7 +91,7 @@ public class Browser
         string output = process.StandardOutput.ReadToEnd();
         string error = process.StandardError.ReadToEnd();
         process.WaitForExit();
-        Xunit.Assert.True(error == "", error);
+        Assert.True(error == "", error);
         return output.Trim();
     }
 }

@@ -20,8 +20,7 @@ public class MemberTests
         Assert.Contains(name + "已经登陆了", b.Html);
         Assert.Contains("href=\"Edit.aspx?id=" + name + "\"", b.Html);
 
-        string logout = Regex.Match(b.Html, @"__doPostBack\(&#39;([^&]*)&#39;|__doPostBack\('([^']*)'").Groups.Cast<Group>().Skip(1).First(g => g.Success).Value;
-        b.Post(null, "__EVENTTARGET", logout, "__EVENTARGUMENT", "");
+        b.ClickAfter("已经登陆了", "退出");
         Assert.DoesNotContain("已经登陆了", b.Html);
         Assert.Contains("src=\"uLogin.aspx\"", b.Html);
     }

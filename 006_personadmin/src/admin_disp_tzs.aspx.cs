@@ -57,16 +57,16 @@ namespace person.admin
                 myda.Fill(myds, "商品");
                 ProductRow = myds.Tables["商品"].Rows[0];
                 myconn.Close();
-                // Columns are read by position, so this mapping breaks if 商品's column order
-                // changes; column 7 is the contact and 8 the description here.
+                // Columns 1 to 6 are read by position, in the order that add_gys inserts them;
+                // the contact (dh) and the description are read by name.
                 tbtitle.Text = ProductRow[1].ToString();
                 SupplierAddressBox.Text = ProductRow[2].ToString();
                 CategoryBox.Text = ProductRow[3].ToString();
                 PurchaseTimeBox.Text = ProductRow[4].ToString();
                 StockBox.Text = ProductRow[5].ToString();
                 PriceBox.Text = ProductRow[6].ToString();
-                ContactBox.Text = ProductRow[7].ToString();
-                Freetextbox1.Text = ProductRow[8].ToString();
+                ContactBox.Text = ProductRow["dh"].ToString();
+                Freetextbox1.Text = ProductRow["商品简介"].ToString();
                 // Captions are set only on the first load; the Labels keep them through postbacks
                 // in view state.
                 Label1.Text = " 商品信息";

@@ -33,8 +33,8 @@ namespace person.admin
         }
         /// <summary>
         /// Maps the clicked row to its key through DataKeys, so the grid must have DataKeyField set
-        /// to "id"; the row is deleted but the grid is not rebound here, so it still shows it until
-        /// reloaded.
+        /// to "id"; the row is deleted and the page is loaded again, so that the grid shows the rows
+        /// that are left.
         /// </summary>
         protected void dgnew_DeleteCommand(object source, DataGridCommandEventArgs e)
         {
@@ -44,6 +44,7 @@ namespace person.admin
             sc.Connection.Open();
             sc.ExecuteNonQuery();
             sc.Connection.Close();
+            Response.Redirect(Request.RawUrl);
         }
     }
 }

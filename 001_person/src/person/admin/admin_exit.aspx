@@ -1,0 +1,3 @@
+<%@ Page Language="C#" %>
+<% Session["User"] = null; %>
+<script>top.location.href='../index.aspx';</script>
