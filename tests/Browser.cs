@@ -18,11 +18,14 @@ public class Browser
     string page;
 
     public string Html { get; private set; }
+    public string ContentType { get; private set; }
 
     public string Get(string path)
     {
         page = path;
-        return Html = http.GetAsync(path).Result.Content.ReadAsStringAsync().Result;
+        var response = http.GetAsync(path).Result;
+        ContentType = response.Content.Headers.ContentType?.MediaType;
+        return Html = response.Content.ReadAsStringAsync().Result;
     }
 
     /// <summary>Posts the form as a browser does: fields with their values, then those given, then the button.</summary>

@@ -7,6 +7,8 @@
 	</HEAD>
 	<body>
 		<form id="Form1" method="post" runat="server">
+			<uc1:UnApply id="UnApply1" runat="server"></uc1:UnApply>
+			<uc1:dP id="DP2" runat="server"></uc1:dP>
 			<FONT>
 			<TABLE>
 					<TR>

@@ -29,7 +29,7 @@ public partial class ADMIN_dP : System.Web.UI.UserControl
             myCommand.Fill(myDataSet, "tblUser");
             foreach (DataRow sdr in myDataSet.Tables[0].Rows)
             {
-                dpName.Items.Add(sdr["UserName"].ToString());
+                dpName.Items.Add(sdr["UserID"].ToString() + "-" + sdr["UserName"].ToString());
             }
             strSql = "SELECT 名称 FROM 会员类型  ";
             myCommand = new SqlDataAdapter(strSql, cn);

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="person.admin.disp_gys" CodeBehind="disp_gys.aspx.cs" %>
+<%@ Page Language="C#" AutoEventWireup="true" ValidateRequest="false" Inherits="person.admin.disp_gys" CodeBehind="disp_gys.aspx.cs" %>
 <%@ Register TagPrefix="FTB" Namespace="FreeTextBoxControls" Assembly="FreeTextBox" %>
 <%@ Import Namespace="System.Data" %>
 <%@ Import Namespace="System.Data.SqlClient" %>

@@ -51,12 +51,10 @@ namespace person.admin
 				
 				Label l1 = new Label();
 				l1.Width = Unit.Point(100);
-				l1.ID = "l1";	
 				l1.Text="一级分类：";
 				Form1.Controls.Add(l1);
 				TextBox t1 = new TextBox();
 				t1.Width = Unit.Point(100);
-				t1.ID = "t1";	
 				t1.ReadOnly=true;	
 				t1.Enabled=false;
 				Form1.Controls.Add(t1);
@@ -81,13 +79,11 @@ namespace person.admin
 					{
 					Label lb2 = new Label();
 					lb2.Width = Unit.Point(100);
-					lb2.ID = "l2";	
 					lb2.Text="二级分类：";
 					Form1.Controls.Add(lb2);
 
 					TextBox tb2 = new TextBox();
 					tb2.Width = Unit.Point(100);
-					tb2.ID = "t2";	
 					tb2.ReadOnly=true;
 					tb2.Enabled=false;
 					Form1.Controls.Add(tb2);
@@ -106,13 +102,11 @@ namespace person.admin
 						{
 							Label l3 = new Label();
 					l3.Width = Unit.Point(100);
-					l3.ID = "l3";	
 					l3.Text="三级分类：";
 					Form1.Controls.Add(l3);
 
 					TextBox t3 = new TextBox();
 					t3.Width = Unit.Point(100);
-					t3.ID = "t3";	
 					t3.ReadOnly=true;
 					t3.Enabled=false;
 					Form1.Controls.Add(t3);
@@ -177,7 +171,7 @@ namespace person.admin
 			else
 			{
 				string i=Freetextbox1.Text.Substring(0,Freetextbox1.Text.IndexOf("<BODY"));
-				t7=Freetextbox1.Text.Substring(Freetextbox1.Text.IndexOf("\">",i.Length+1),Freetextbox1.Text.Length-3-i.Length);
+				t7=Freetextbox1.Text.Substring(Freetextbox1.Text.IndexOf("\">",i.Length+1)+2,Freetextbox1.Text.IndexOf("</BODY")-Freetextbox1.Text.IndexOf("\">",i.Length+1)-2);
 			
 			}
 			

@@ -1,0 +1,12 @@
+<%@ Page Language="C#" AutoEventWireup="false" CodeBehind="admin_re.2.aspx.cs" Inherits="person.admin.admin_re_ts" %>
+<HTML>
+	<body>
+		<form id="Form1" method="post" runat="server">
+			<asp:Label id="Lbid" runat="server" Visible="False"></asp:Label>
+			<asp:Label id="lbtitle" runat="server"></asp:Label><br>
+			<asp:TextBox id="tbly" runat="server" TextMode="MultiLine"></asp:TextBox><br>
+			<asp:TextBox id="tbre" runat="server" TextMode="MultiLine"></asp:TextBox><br>
+			<asp:Button id="Button1" runat="server" Text="回复" OnClick="Button1_Click"></asp:Button>
+		</form>
+	</body>
+</HTML>
