@@ -71,12 +71,15 @@ public class Browser
     /// <summary>Logs in through the member login page as a new approved member of the given type.</summary>
     public string LoginAsNewMember(string memberType = "普通会员")
     {
-        string name = "m" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        string name = NewName();
         Sql($"insert into tblUser (UserName, Psw, 会员类型, 积分, 积分率, KIND, isApply) values ('{name}', 'pw', '{memberType}', 0, 0.1, '0', 1)");
         Get("person/uLogin.aspx");
         Post("Button1", "tname", name, "tpass", "pw");
         return name;
     }
+
+    /// <summary>A user name that no other test uses.</summary>
+    public static string NewName() => "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
     static string Attr(string tag, string name)
     {

@@ -3,8 +3,6 @@ using Xunit;
 
 public class MemberTests
 {
-    static string NewName() => "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
-
     [Fact]
     public void StartPageShowsLoginStatusAndLogsOut()
     {
@@ -49,7 +47,7 @@ public class MemberTests
         Assert.Contains("parent.location.href='admin/manage.aspx'", b.Html);
         Assert.Contains(name + "已经登陆了", b.Get("person/index.aspx"));
 
-        string waiting = NewName();
+        string waiting = Browser.NewName();
         Browser.Sql($"insert into tblUser (UserName, Psw, isApply) values ('{waiting}', 'pw', 0)");
         var c = new Browser();
         c.Get("person/uLogin.aspx");
@@ -65,7 +63,7 @@ public class MemberTests
     [Fact]
     public void AddressBookLoginChecksTblLogin()
     {
-        string name = NewName();
+        string name = Browser.NewName();
         Browser.Sql($"insert into tbllogin (username, userpassword, Utype) values ('{name}', 'secret', '1')", "db_Raturn");
         var b = new Browser();
         b.Get("person/txl_login.aspx");
@@ -90,7 +88,7 @@ public class MemberTests
         Assert.Contains("修改成功", b.Post("Button1", "txtPsw", "new", "txtOld", "41", "txtNode", "备注一"));
         Assert.Equal("new|41|备注一|0.0|0.1", Browser.Sql($"select Psw, 年龄, 备注, 积分, 积分率 from tblUser where UserName='{name}'"));
 
-        string waiting = NewName();
+        string waiting = Browser.NewName();
         Browser.Sql($"insert into tblUser (UserName, Psw, isApply) values ('{waiting}', 'pw', 0)");
         b.Get("person/Edit.aspx?id=" + waiting);
         Assert.Contains("审核成功", b.Post("Button2"));
