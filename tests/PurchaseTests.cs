@@ -110,6 +110,29 @@ public class PurchaseTests
     }
 
     [Fact]
+    public void ListPagesLeadToTheJobsThatReturnToThem()
+    {
+        var b = new Browser();
+        Assert.Contains("<frame name=\"MenuFrame\" src=\"left.aspx\">", b.Get("person/admin/manage.aspx"));
+        Assert.Contains("<a href=\"../index.aspx\" target=\"_top\">", b.Get("person/admin/left.aspx"));
+        Assert.Contains("<a href=\"../txl_login.aspx\" target=\"main\">", b.Html);
+
+        string name = b.LoginAsNewMember(), uid = Member(name);
+        string pid = Browser.Sql("insert into 商品 (商品名称, 所属大类, 库存数, 价格) values ('en_pen', '文具', 10, 2); select last_insert_rowid()");
+        b.Get("person/admin/add_tzs.aspx");
+        Assert.Contains("location.href='editnews.aspx'", b.Post("btnew", "dpName", $"{uid}-{name}", "txtFen", "3", "DP1", $"{pid}-文具-en_pen"));
+        string did = Browser.Sql($"select id from tblDeail where UserID={uid}");
+        Assert.Contains($"<a href=\"add_tzs.aspx?id={did}\">{name}</a></td><td>{pid}</td><td>3</td>", b.Get("person/admin/editnews.aspx"));
+
+        string gid = Browser.Sql("insert into guest (title, ly) values ('lg_标题', '留言'); select last_insert_rowid()");
+        b.Get("person/admin/admin_re.aspx?id=" + gid);
+        Assert.Contains($"<a href=\"admin_re.aspx?id={gid}\">lg_标题</a></td><td>lg_谢谢</td>", b.Post("Button1", "tbre", "lg_谢谢"));
+        string cid = Browser.Sql("insert into 问题处理 (主题, 处理客户) values ('kf_主题', 'kf_客户'); select last_insert_rowid()");
+        b.Get("person/admin/admin_re_ts.aspx?id=" + cid);
+        Assert.Contains($"<a href=\"admin_re_ts.aspx?id={cid}\">kf_主题</a></td><td>kf_客户</td><td>kf_已处理</td>", b.Post("Button1", "tbre", "kf_已处理"));
+    }
+
+    [Fact]
     public void InfoEditorSavesWhatStandsInsideTheBodyTag()
     {
         string id = Browser.Sql("insert into ZXTB (sort1, sort2, sort3, title, content, title1) values ('zx_一', 'zx_二', 'zx_三', 'zx_标题', 'zx_旧', 'zx_大'); select last_insert_rowid()");

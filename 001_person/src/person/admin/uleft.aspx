@@ -8,8 +8,11 @@
 			<a href="Info_xy.aspx" target="main">商品类型</a><br>
 			<a href="Info_Admin.aspx" target="main">管理员</a><br>
 			<a href="add_tzs.aspx" target="main">购买</a><br>
+			<a href="editnews.aspx" target="main">购买记录</a><br>
 			<a href="ViewFk.aspx" target="main">反馈</a><br>
 			<a href="GetUserInfo_jf.aspx" target="main">积分</a><br>
+			<a href="admin_guest.aspx" target="main">留言回复</a><br>
+			<a href="kf_wtcl.aspx" target="main">投诉处理</a><br>
 			<a href="open_close.aspx" target="main">开启服务</a><br>
 			<a href="../GetUserInfo.aspx" target="main">会员信息</a><br>
 			<a href="../GetUserInfoFk.aspx" target="main">会员反馈</a><br>
