@@ -23,6 +23,7 @@ public class BackOfficeTests
         Assert.Contains("href=\"../GetUserInfo.aspx\" target=\"main\"", b.Html);
         Assert.Contains("top.location.href='../index.aspx'", b.Post("Button2"));
         Assert.DoesNotContain(name + "已经登陆了", b.Get("person/index.aspx"));
+        Assert.Contains("src=\"left.aspx\"", b.Get("person/admin/manage.aspx"));
     }
 
     [Fact]
@@ -95,21 +96,24 @@ public class BackOfficeTests
         Assert.Contains("value=\"sh_plum\"", b.Html);
         Assert.Matches("value=\"010-555\"[^>]*readonly", b.Html);
         Assert.Contains("简介文字</textarea>", b.Html);
+        Assert.Contains("value=\"sh_plum\"", b.Post("Button1"));
     }
 
     [Fact]
-    public void ProductsWithContactsDeleteARowAndShowTheRest()
+    public void ProductsWithContactsPageOnAndDeleteARow()
     {
-        Browser.Sql("delete from 商品");
-        string fig = AddProduct("tz_fig", "水果"), lime = AddProduct("tz_lime", "水果");
+        Browser.Sql("delete from 商品; with recursive n(i) as (select 1 union all select i + 1 from n where i < 11) insert into 商品 (商品名称) select 'tz_' || i from n");
+        string first = Browser.Sql("select min(id) from 商品"), last = Browser.Sql("select max(id) from 商品");
         var b = new Browser();
         b.Get("person/admin/edit_tzs.aspx");
-        Assert.Contains($"href=\"disp_tzs.aspx?id={fig}\">tz_fig<", b.Html);
-        Assert.Contains($"href=\"disp_tzs.aspx?id={lime}\">tz_lime<", b.Html);
-        b.ClickAfter(">tz_fig<", "删除");
-        Assert.DoesNotContain("tz_fig", b.Html);
-        Assert.Contains("tz_lime", b.Html);
-        Assert.Equal("tz_lime", Browser.Sql("select 商品名称 from 商品"));
+        Assert.Contains($"href=\"disp_tzs.aspx?id={first}\">tz_1<", b.Html);
+        Assert.DoesNotContain(">tz_11<", b.Html);
+        b.ClickAfter(">tz_10<", "&gt;");
+        Assert.Contains($"href=\"disp_tzs.aspx?id={last}\">tz_11<", b.Html);
+        Assert.DoesNotContain(">tz_1<", b.Html);
+        b.ClickAfter(">tz_11<", "删除");
+        Assert.DoesNotContain("tz_11", b.Html);
+        Assert.Equal("10|0", Browser.Sql("select count(*), count(case when 商品名称 = 'tz_11' then 1 end) from 商品"));
     }
 
     [Fact]

@@ -44,6 +44,23 @@ public class PurchaseTests
     }
 
     [Fact]
+    public void StockCheckCountsOnlyAChangesIncreaseAndNoneOnReturn()
+    {
+        var b = new Browser();
+        string name = b.LoginAsNewMember(), uid = Member(name);
+        string pid = Browser.Sql("insert into 商品 (商品名称, 所属大类, 库存数, 价格) values ('ck_pen', '文具', 10, 2); select last_insert_rowid()");
+        b.Get("person/admin/add_tzs.aspx");
+        b.Post("btnew", "dpName", $"{uid}-{name}", "txtFen", "3", "DP1", $"{pid}-文具-ck_pen");
+        string did = Browser.Sql($"select id from tblDeail where UserID={uid}");
+        b.Get("person/admin/add_tzs.aspx?id=" + did);
+        Assert.Contains("购买成功", b.Post("btnew", "txtFen", "10"));
+        Assert.Equal("0|10", Browser.Sql($"select 库存数 from 商品 where id={pid}") + "|" + Browser.Sql($"select Count from tblDeail where id={did}"));
+        b.Get("person/admin/add_tzs.aspx?id=" + did);
+        Assert.Contains("反馈成功", b.Post("cmdFk"));
+        Assert.Equal("10|0", Browser.Sql($"select 库存数 from 商品 where id={pid}") + "|" + Browser.Sql($"select count(*) from tblDeail where id={did}"));
+    }
+
+    [Fact]
     public void ReturnsListSearchesAndDeletes()
     {
         var b = new Browser();
@@ -61,10 +78,12 @@ public class PurchaseTests
         b.Post("Button1", "Search", "RadioButton2", "TextBox2", "0", "DropDownList1", "VIP会员");
         Assert.DoesNotContain(">fk_cup<", b.Html);
         b.Post("Button2");
-        b.ClickAfter(">fk_cup<", "删除");
-        Assert.DoesNotContain(">fk_cup<", b.Html);
-        Assert.Contains(">fk_bowl<", b.Html);
-        Assert.Equal("fk_bowl", Browser.Sql("select 商品名称 from VIEW2"));
+        Assert.Contains(">fk_cup<", b.Html);
+        b.Post("Button1", "Search", "RadioButton1", "TextBox2", "bowl", "DropDownList1", "VIP会员");
+        b.ClickAfter(">fk_bowl<", "删除");
+        Assert.DoesNotContain(">fk_bowl<", b.Html);
+        Assert.Contains(">fk_cup<", b.Html);
+        Assert.Equal("fk_cup", Browser.Sql("select 商品名称 from VIEW2"));
     }
 
     [Fact]
@@ -133,16 +152,19 @@ public class PurchaseTests
     }
 
     [Fact]
-    public void InfoEditorSavesWhatStandsInsideTheBodyTag()
+    public void InfoEditorKeepsTheCategoryAndSavesTheBodyOrTheWholeText()
     {
         string id = Browser.Sql("insert into ZXTB (sort1, sort2, sort3, title, content, title1) values ('zx_一', 'zx_二', 'zx_三', 'zx_标题', 'zx_旧', 'zx_大'); select last_insert_rowid()");
         var b = new Browser();
         b.Get("person/admin/disp_gys.aspx?jbid=" + id);
         foreach (string shown in new[] { "value=\"zx_一\"", "value=\"zx_二\"", "value=\"zx_三\"", "value=\"zx_标题\"", "zx_旧</textarea>", ">zx_大<" })
             Assert.Contains(shown, b.Html);
-        b.Post("Button1", "t1", "zx_一", "tbtitle", "zx_新标题", "Freetextbox1", "<HTML><HEAD></HEAD><BODY class=\"ftb\"><p>zx_新</p></BODY></HTML>");
+        b.Post("Button1", "tbtitle", "zx_新标题", "Freetextbox1", "<HTML><HEAD></HEAD><BODY class=\"ftb\"><p>zx_新</p></BODY></HTML>");
         Assert.Contains("修改成功", b.Html);
         Assert.Equal("zx_一|zx_二|zx_三|zx_新标题|<p>zx_新</p>|zx_大", Browser.Sql($"select sort1, sort2, sort3, title, content, title1 from ZXTB where LID={id}"));
+        b.Get("person/admin/disp_gys.aspx?jbid=" + id);
+        Assert.Contains("修改成功", b.Post("Button1", "Freetextbox1", "<p>zx_无标签</p>"));
+        Assert.Equal("zx_一|<p>zx_无标签</p>", Browser.Sql($"select sort1, content from ZXTB where LID={id}"));
     }
 
     [Fact]

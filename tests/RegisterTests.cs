@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class RegisterTests
@@ -15,12 +16,28 @@ public class RegisterTests
     }
 
     [Fact]
+    public void MemberEditsOwnDataRightAfterRegisteringWithPointsLocked()
+    {
+        var b = new Browser();
+        string name = Browser.NewName();
+        b.Get("person/Reg.aspx");
+        b.Post("Button1", "txtUserName", name, "txtPsw", "pw", "txtPsw1", "pw");
+        Assert.Contains("href=\"Edit.aspx?id=" + name + "\"", b.Get("person/index.aspx"));
+        b.Get("person/Edit.aspx?id=" + name);
+        Assert.Matches("name=\"txtWeight\"[^>]*disabled", b.Html);
+        Assert.Contains("修改成功", b.Post("Button1", "txtPsw", "pw", "txtOld", "33"));
+        Assert.Equal("pw|33", Browser.Sql($"select Psw, 年龄 from tblUser where UserName='{name}'"));
+    }
+
+    [Fact]
     public void PasswordsThatDifferStoreNothing()
     {
         var b = new Browser();
         b.Get("person/Reg.aspx");
         b.Post("Button1", "txtUserName", "reg_bob", "txtPsw", "pw1", "txtPsw1", "pw2");
         Assert.Contains("二次密码输入不正确", b.Html);
+        Assert.Single(Regex.Matches(b.Html, "<option[^>]*>男<"));
+        Assert.Single(Regex.Matches(b.Html, "<option[^>]*>VIP会员<"));
         Assert.Equal("0", Browser.Sql("select count(*) from tblUser where UserName='reg_bob'"));
     }
 }

@@ -113,7 +113,9 @@ namespace person.admin
 			string[] sz2=SubjectId.Split('-');
 			string sql;
 			SubjectId=sz2[0];
-			if(!CheckCount(SubjectId,this.txtFen.Text))
+			if(btnew.Text=="修改")
+				Count=Convert.ToString(Convert.ToInt16(Count)-Convert.ToInt16(this.GetSql("select Count from tblDeail    where id=@id" ,"tblDeail","Count",new SqlParameter("@id",Session["newid"]))));
+			if(!CheckCount(SubjectId,Count))
 				Response.End();
 			if(btnew.Text!="修改")
 
@@ -164,8 +166,6 @@ namespace person.admin
 			string[] sz2=SubjectId.Split('-');
 			string sql;
 			SubjectId=sz2[0];
-			if(!CheckCount(SubjectId,this.txtFen.Text))
-				Response.End();
 			sql="Update tblDeail set SubjectID=@SubjectID,UserID=@UserID,Count=@Count where id=@id";
 			string m_Count=this.GetSql("select Count from tblDeail    where id=@id" ,"tblDeail","Count",new SqlParameter("@id",Session["newid"]));
 			string m_价格=this.GetSql("select 价格 from 商品 where id=@id","商品","价格",new SqlParameter("@id",SubjectId));

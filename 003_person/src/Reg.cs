@@ -111,7 +111,10 @@ namespace person
                 txtHeight.Visible = false;
                 txtWeight.Visible = false;
             }
-            
+            if (IsPostBack)
+            {
+                return;
+            }
             string strSql;
             SqlConnection Conn;
             Conn = DB.createConn();

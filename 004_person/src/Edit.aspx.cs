@@ -72,7 +72,7 @@ namespace person
                     txtOld.Text = NewReader["年龄"].ToString();
                     txtHeight.Text = NewReader["积分率"].ToString();
                     lblID.Text = lblID.Text + "会员类型为:   " + HttpUtility.HtmlEncode(NewReader["会员类型"].ToString());
-                    if (Session["admin"].ToString() != "True")
+                    if (Convert.ToString(Session["admin"]) != "True")
                     {
                         txtWeight.Enabled = false;
                         txtHeight.Enabled = false;

@@ -40,8 +40,8 @@ namespace person.admin
 				{
 					DropDownList1.Items.Add(dr["会员类型"].ToString());
 				}
+				datanew();
 			}
-			datanew();
 		}
 
 		private void datanew()

@@ -123,7 +123,7 @@ namespace person.admin
 					SqlDataReader dr3 = cmd3.ExecuteReader();
 					if(dr3.Read())
 					{
-						t1.Text=dr3["sort1"].ToString();
+						t1.Text=this.t1.Text=dr3["sort1"].ToString();
 						t2.Text=dr3["sort2"].ToString();
 						t3.Text=dr3["sort3"].ToString();
 						tbtitle.Text=dr3["title"].ToString();
@@ -164,9 +164,9 @@ namespace person.admin
 			string sisState=Request.Params["jbid"];
 			fileName="disp_gys.aspx?jbid="+Label1.Text;
 			string t7;
-			if(Freetextbox1.Text=="")
+			if(Freetextbox1.Text.IndexOf("<BODY")<0)
 			{
-				t7="";
+				t7=Freetextbox1.Text;
 			}
 			else
 			{

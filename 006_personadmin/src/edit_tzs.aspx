@@ -7,7 +7,7 @@
 			<FONT>
 				<TABLE align="center">
 					<TR>
-						<TD><asp:DataGrid id="dgnew" runat="server" DataKeyField="id" OnDeleteCommand="dgnew_DeleteCommand" AutoGenerateColumns="False" Width="608px" AllowPaging="True"
+						<TD><asp:DataGrid id="dgnew" runat="server" DataKeyField="id" OnDeleteCommand="dgnew_DeleteCommand" OnPageIndexChanged="dgnew_PageIndexChanged" AutoGenerateColumns="False" Width="608px" AllowPaging="True"
 								GridLines="None" HorizontalAlign="Center" AllowSorting="True" CellPadding="4" ForeColor="#333333">
 								<AlternatingItemStyle HorizontalAlign="Center" BackColor="White" ForeColor="#284775" />
 								<ItemStyle HorizontalAlign="Center" BackColor="#F7F6F3" ForeColor="#333333" />

@@ -21,15 +21,24 @@ namespace person.admin
             // delete command needs.
             if (!IsPostBack)
             {
-                string sql = "select id,商品名称,ly,dh from 商品";
-                SqlConnection conn = DB.createConn();
-                SqlDataAdapter da = new SqlDataAdapter(sql, conn);
-                DataSet ds = new DataSet();
-                da.Fill(ds, "商品信息");
-                dgnew.DataSource = ds.Tables[0];
-                dgnew.DataBind();
-                conn.Close();
+                datanew();
             }
+        }
+        private void datanew()
+        {
+            string sql = "select id,商品名称,ly,dh from 商品";
+            SqlConnection conn = DB.createConn();
+            SqlDataAdapter da = new SqlDataAdapter(sql, conn);
+            DataSet ds = new DataSet();
+            da.Fill(ds, "商品信息");
+            dgnew.DataSource = ds.Tables[0];
+            dgnew.DataBind();
+            conn.Close();
+        }
+        protected void dgnew_PageIndexChanged(object source, DataGridPageChangedEventArgs e)
+        {
+            dgnew.CurrentPageIndex = e.NewPageIndex;
+            datanew();
         }
         /// <summary>
         /// Maps the clicked row to its key through DataKeys, so the grid must have DataKeyField set

@@ -1,3 +1,3 @@
 <%@ Page Language="C#" %>
-<% Session["User"] = null; %>
+<% Session.Abandon(); %>
 <script>top.location.href='../index.aspx';</script>
