@@ -132,11 +132,10 @@ namespace person.admin
 			else
 			{
 				sql="Update tblDeail set SubjectID=@SubjectID,UserID=@UserID,Count=@Count where id=@id";
-				string m_Count=this.GetSql("select Count from tblDeail    where id=@id" ,"tblDeail","Count",new SqlParameter("@id",Session["newid"]));
 				string m_价格=this.GetSql("select 价格 from 商品 where id=@id","商品","价格",new SqlParameter("@id",SubjectId));
 				ExeSql(sql,new SqlParameter("@SubjectID",SubjectId),new SqlParameter("@UserID",sz1[0]),new SqlParameter("@Count",this.txtFen.Text),new SqlParameter("@id",Session["newid"]));
 				string m_积分=this.GetSql("select 积分 from tbluser where userid=@userid","tbluser","积分",new SqlParameter("@userid",sz1[0]));
-				m_Count=Convert.ToString(Convert.ToInt16(txtFen.Text)-Convert.ToInt16(m_Count));                       
+				string m_Count=Count;
 				if(Convert.ToInt16(m_Count)<0)
 				{
 					ExeSql("Update 商品 set 库存数=库存数-("+m_Count+")where id=@id",new SqlParameter("@id",SubjectId));
