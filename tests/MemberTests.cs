@@ -95,6 +95,10 @@ public class MemberTests
         var c = new Browser();
         c.Get("person/uLogin.aspx");
         Assert.Contains("admin/manage.aspx", c.Post("Button1", "tname", waiting, "tpass", "pw"));
+        b.Get("person/Edit.aspx?id=" + waiting);
+        b.Post("Button1", "txtPsw", "changed");
+        Assert.Equal("pw", Browser.Sql($"select Psw from tblUser where UserName='{waiting}'"));
+        Assert.DoesNotContain("value=\"" + name + "\"", new Browser().Get("person/Edit.aspx?id=" + name));
 
         Assert.Contains("对不起参数有误", b.Get("person/Edit.aspx?id=nobody_here"));
     }

@@ -27,6 +27,8 @@ public class RegisterTests
         Assert.Matches("name=\"txtWeight\"[^>]*disabled", b.Html);
         Assert.Contains("修改成功", b.Post("Button1", "txtPsw", "pw", "txtOld", "33"));
         Assert.Equal("pw|33", Browser.Sql($"select Psw, 年龄 from tblUser where UserName='{name}'"));
+        b.Post("Button2");
+        Assert.Equal("0", Browser.Sql($"select isApply from tblUser where UserName='{name}'"));
     }
 
     [Fact]

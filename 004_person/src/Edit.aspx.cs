@@ -15,8 +15,12 @@ namespace person
 
         protected void Button1_Click(object sender, EventArgs e)
         {
+            // Only the member himself, or an admin, saves a member's data.
+            if (HttpUtility.HtmlDecode(Label1.Text) != Convert.ToString(Session["User"]) && Convert.ToString(Session["admin"]) != "True")
+            {
+                Response.Write("<script>alert('对不起，没有修改的权限')</script>"); return;
+            }
             SqlConnection myConnection = DB.createConn();
-            myConnection.Open();
             if (txtUserName.Text.ToString().Length == 0)
             {
                 Response.Write("<script>alert('用户名称未填写')</script>"); return;
@@ -48,7 +52,9 @@ namespace person
             Command6.Parameters.AddWithValue("@height", newheight);
             Command6.Parameters.AddWithValue("@node", newnode);
             Command6.Parameters.AddWithValue("@UserName", HttpUtility.HtmlDecode(Label1.Text));
+            myConnection.Open();
             Command6.ExecuteNonQuery();
+            myConnection.Close();
             Response.Write("<script>alert('修改成功')</script>");
         }
         
@@ -58,6 +64,13 @@ namespace person
             {
                 newid = Request.Params["id"];
                 Label1.Text = HttpUtility.HtmlEncode(newid);
+                // A member opens only his own data; a back-office login (uLogin sets kind) opens
+                // another's to approve it.
+                if (newid != Convert.ToString(Session["User"]) && Session["kind"] == null)
+                {
+                    Response.Write("对不起，没有权限");
+                    Response.End();
+                }
                 SqlConnection myConnection = DB.createConn();
                 myConnection.Open();
                 SqlCommand Command = new SqlCommand("select * from tblUser where UserName=@UserName", myConnection);
@@ -88,6 +101,7 @@ namespace person
                 {
                     NewReader.Close();
                     Response.Write("对不起参数有误");
+                    myConnection.Close();
                     Response.End();
                 }
                 myConnection.Close();
@@ -95,12 +109,17 @@ namespace person
         }
         protected void Button2_Click(object sender, EventArgs e)
         {
+            if (Session["kind"] == null)
+            {
+                Response.Write("<script>alert('对不起，没有审核的权限')</script>"); return;
+            }
             SqlConnection myConnection = DB.createConn();
             myConnection.Open();
             string updateUser = "Update tblUser set  isapply=1 where UserName=@UserName";
             SqlCommand Command6 = new SqlCommand(updateUser, myConnection);
             Command6.Parameters.AddWithValue("@UserName", HttpUtility.HtmlDecode(Label1.Text));
             Command6.ExecuteNonQuery();
+            myConnection.Close();
             Response.Write("<script>alert('审核成功');window.close();</script>");
         }
     }
