@@ -155,7 +155,10 @@ public class PurchaseTests
     public void InfoEditorKeepsTheCategoryAndSavesTheBodyOrTheWholeText()
     {
         string id = Browser.Sql("insert into ZXTB (sort1, sort2, sort3, title, content, title1) values ('zx_一', 'zx_二', 'zx_三', 'zx_标题', 'zx_旧', 'zx_大'); select last_insert_rowid()");
+        Browser.Sql("insert into ZXTB (sort2, sort3) values ('zx_二', 'zx_四')");
+        Assert.Contains("你没有录相管理的权限", new Browser().Get("person/admin/disp_gys.aspx?jbid=" + id));
         var b = new Browser();
+        b.LoginAsNewMember();
         b.Get("person/admin/disp_gys.aspx?jbid=" + id);
         foreach (string shown in new[] { "value=\"zx_一\"", "value=\"zx_二\"", "value=\"zx_三\"", "value=\"zx_标题\"", "zx_旧</textarea>", ">zx_大<" })
             Assert.Contains(shown, b.Html);

@@ -117,6 +117,7 @@ namespace person.admin
 			cmd.Parameters.AddWithValue("@id", id);
 			conn.Open();
 			cmd.ExecuteNonQuery();
+			conn.Close();
 			try{
 				this.datanew();
 			}

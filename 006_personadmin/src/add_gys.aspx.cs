@@ -95,8 +95,14 @@ namespace person.admin
             // The description is rich-text HTML, which is why the page has ValidateRequest turned
             // off.
             strcomm.Parameters.AddWithValue("@intro", Freetextbox1.Text);
-            strcomm.ExecuteNonQuery();
-            strconn.Close();
+            try
+            {
+                strcomm.ExecuteNonQuery();
+            }
+            finally
+            {
+                strconn.Close();
+            }
             Response.Write("新增成功");
         }
         #endregion

@@ -50,8 +50,8 @@ namespace person.admin
                 myda.SelectCommand.Parameters.AddWithValue("@id", (object)newid ?? DBNull.Value);
                 DataSet myds = new DataSet();
                 myda.Fill(myds, "商品");
-                ProductRow = myds.Tables["商品"].Rows[0];
                 myconn.Close();
+                ProductRow = myds.Tables["商品"].Rows[0];
                 // Columns are read by position, with column 7 as the description here; a change in
                 // 商品's column order shifts every box.
                 tbtitle.Text = ProductRow[1].ToString();
@@ -121,8 +121,14 @@ namespace person.admin
                      // survives through view state.
                      mycmd.Parameters.AddWithValue("@id", LID.Text);
                      myconn.Open();
-                     mycmd.ExecuteNonQuery();
-                     myconn.Close();
+                     try
+                     {
+                         mycmd.ExecuteNonQuery();
+                     }
+                     finally
+                     {
+                         myconn.Close();
+                     }
                      Response.Redirect("edit_Gys.aspx");
 
 				}

@@ -55,8 +55,8 @@ namespace person.admin
                 myda.SelectCommand.Parameters.AddWithValue("@id", (object)newid ?? DBNull.Value);
                 DataSet myds = new DataSet();
                 myda.Fill(myds, "商品");
-                ProductRow = myds.Tables["商品"].Rows[0];
                 myconn.Close();
+                ProductRow = myds.Tables["商品"].Rows[0];
                 // Columns 1 to 6 are read by position, in the order that add_gys inserts them;
                 // the contact (dh) and the description are read by name.
                 tbtitle.Text = ProductRow[1].ToString();

@@ -32,14 +32,14 @@ namespace person.admin
             {
                 SqlConnection conn = DB.createConn();
                 conn.Open();
-                SqlDataAdapter myda = new SqlDataAdapter("select * from 处理投诉 where id=@id", conn);
+                SqlDataAdapter myda = new SqlDataAdapter("select * from 问题处理 where id=@id", conn);
                 // A missing id is sent as NULL rather than as an absent parameter; "id = NULL"
                 // matches no row, so Rows[0] then throws.
                 myda.SelectCommand.Parameters.AddWithValue("@id", (object)id ?? DBNull.Value);
                 DataSet myds = new DataSet();
                 myda.Fill(myds, "tworld");
-                dr = myds.Tables["tworld"].Rows[0];
                 conn.Close();
+                dr = myds.Tables["tworld"].Rows[0];
                 lbtitle.Text = dr["主题"].ToString();
                 tbly.Text = dr["处理客户"].ToString();
                 tbre.Text = dr["处理员工"].ToString();

@@ -36,10 +36,12 @@ namespace person.admin
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			// 在此处放置用户代码以初始化页面
-			if(Session["boss"]=="" )
+			// Only a back-office login (uLogin sets kind) without an emptied boss right may edit; the
+			// end of the response also keeps the update button's handler from running.
+			if((string)Session["boss"]=="" || Session["kind"]==null)
 			{
 				Response.Write("<script language=\"javascript\" type=\"text/javascript\">alert('你没有录相管理的权限!' );window.location.href='mycenter.aspx';</script>");
-				return ;
+				Response.End();
 			}
 			if (!IsPostBack)
 			{
@@ -162,7 +164,7 @@ namespace person.admin
 			SqlConnection conn=DB.createConn();
 			string fileName;
 			string sisState=Request.Params["jbid"];
-			fileName="disp_gys.aspx?jbid="+Label1.Text;
+			fileName="disp_gys.aspx?jbid="+HttpUtility.JavaScriptStringEncode(Label1.Text);
 			string t7;
 			if(Freetextbox1.Text.IndexOf("<BODY")<0)
 			{

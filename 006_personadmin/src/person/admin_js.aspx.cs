@@ -20,8 +20,8 @@ namespace person
             myda.SelectCommand.Parameters.AddWithValue("@id", (object)id ?? DBNull.Value);
             DataSet myds = new DataSet();
             myda.Fill(myds, "news");
-            dr = myds.Tables["news"].Rows[0];
             myconn.Close();
+            dr = myds.Tables["news"].Rows[0];
             // HTML-encoded first because document.writeln inserts the text as markup, then
             // JavaScript-encoded because it sits inside a single-quoted string literal; the line
             // breaks added below stay as markup.
