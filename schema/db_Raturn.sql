@@ -1,2 +1,2 @@
--- The address book's logins (SQLite), which uLogin.2.aspx.cs's connection string names.
+-- The address book's logins (SQLite), which the db_Raturn connection string of web.config names.
 CREATE TABLE tbllogin (id INTEGER PRIMARY KEY AUTOINCREMENT, username TEXT, userpassword TEXT, Utype TEXT);

@@ -101,6 +101,7 @@ public class PurchaseTests
         string id = Browser.Sql("select id from 积分 where 名称='jf_watch'");
         Assert.DoesNotContain("jf_watch", b.Get("person/admin/GetUserInfo_jf.aspx?id=" + id));
         Assert.Equal("jf_cup,jf_pen", Browser.Sql("select group_concat(名称) from 积分"));
+        Assert.Contains("您的 积分数为 0", new Browser().Get("person/admin/GetUserInfo_jf.aspx"));
     }
 
     [Fact]

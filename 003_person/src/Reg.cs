@@ -22,8 +22,6 @@ namespace person
             SqlConnection Conn;
             Conn = DB.createConn();
             
-            Conn.Open();
-            
             if ((txtUserName.Text.ToString().Length == 0))
             {
                 Response.Write("<script>alert('用户名称未填写')</script>");
@@ -85,7 +83,9 @@ namespace person
             Cmd2.Parameters.AddWithValue("@Bz", Bz);
             Cmd2.Parameters.AddWithValue("@Kind", kind);
             Cmd2.Parameters.AddWithValue("@Contact", Kind);
+            Conn.Open();
             Cmd2.ExecuteNonQuery();
+            Conn.Close();
             Session["User"] = txtUserName.Text.ToString();
             Response.Write("<script>alert('注册成功')</script>");
             if (kind != "0")
@@ -149,6 +149,7 @@ namespace person
             DataSet ds1 = new DataSet();
             DataRow rs;
             aa1.Fill(ds1, "会员类型");
+            Conn.Close();
             rs = ds1.Tables["会员类型"].Rows[0]; 
 
             return rs["积分比例"].ToString();

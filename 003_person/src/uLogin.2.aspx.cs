@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Web;
 using System.Web.Security;
@@ -22,7 +23,7 @@ public partial class txl_login : System.Web.UI.Page
 
         tname = this.tname.Text;
         tpass = this.tpass.Text;
-        string strcon = "Server=(local);Database=db_Raturn;uid=sa;pwd=;";
+        string strcon = ConfigurationManager.ConnectionStrings["db_Raturn"].ConnectionString;
         string strSQL = "SELECT * FROM tbllogin WHERE username=@username AND userpassword=@userpassword";
 
         SqlConnection conn = new SqlConnection(strcon);

@@ -59,7 +59,7 @@ namespace person.admin
 
                 this.BindGrid();
 
-                string strId = GetUserjf(Session["User"].ToString());
+                string strId = GetUserjf(Convert.ToString(Session["User"]));
 
                 strS += "您的 积分数为 "+strId+"<br>"; 
                 
@@ -73,6 +73,7 @@ namespace person.admin
                DataSet ds2 = new DataSet();
 
                aa2.Fill(ds2,tblName);
+               thisConn.Close();
                 strS += "您只能兑换以下商品<BR>--------------------------------------------------<BR>";
                 foreach (DataRow bb4 in ds2.Tables[0].Rows)  
                                         {
@@ -116,6 +117,7 @@ namespace person.admin
             strId=dr1[0].ToString();  
             dr1.Close() ;
             }
+            Conn.Close();
             if (strId == null || strId == "")
             {
                 return "0";
