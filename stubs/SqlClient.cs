@@ -127,6 +127,8 @@ namespace System.Data.SqlClient
             sql = Regex.Replace(sql, @"^\s*delete\s+(?!from\s)", "delete from ", RegexOptions.IgnoreCase);
             // '+' beside a string literal joins strings: '%' + @keyword + '%'
             sql = Regex.Replace(sql, @"'\s*\+|\+\s*'", m => m.Value.Replace("+", "||"));
+            // statements of one batch that follow each other with no ';': "values (...) select @@Identity"
+            sql = Regex.Replace(sql, @"\)\s*(?=select\b)", ");", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"@@Identity", "last_insert_rowid()", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"CONVERT\s*\(\s*datetime\s*,\s*(@\w+)\s*,\s*\d+\s*\)", "$1", RegexOptions.IgnoreCase);
             return Regex.Replace(sql, @"\bdbo\.", "", RegexOptions.IgnoreCase);

@@ -91,6 +91,9 @@ public class BackOfficeTests
         b.Get("person/admin/sheet_gys.aspx?id=" + id);
         foreach (string shown in new[] { "value=\"sh_plum\"", ">2024-01-02<", ">7<", ">1.5<", ">10.5<", ">2<", ">690123<", "说明文字</textarea>" })
             Assert.Contains(shown, b.Html);
+        Browser.Sql($"insert into intructs_aidg (id) values ({id})");
+        b.Post("Button1", "Freetextbox1", "sh_备注");
+        Assert.Equal("sh_备注|sh_备注", Browser.Sql($"select (select 附加说明 from intructs_aib order by id desc limit 1), 附加说明 from intructs_aidg where id={id}"));
 
         b.Get("person/admin/disp_tzs.aspx?id=" + id);
         Assert.Contains("value=\"sh_plum\"", b.Html);

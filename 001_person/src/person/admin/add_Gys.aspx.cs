@@ -45,9 +45,15 @@ namespace person.admin
                 SqlCommand command = new SqlCommand(insertStatement, connection);
                 command.Parameters.AddWithValue("@username", txtTitle.Text.Trim());
                 command.Parameters.AddWithValue("@userpass", txtPsw.Text.Trim());
-                command.ExecuteNonQuery();
-                command.Connection.Close();
-                connection.Close();
+                try
+                {
+                    command.ExecuteNonQuery();
+                }
+                finally
+                {
+                    command.Connection.Close();
+                    connection.Close();
+                }
             }
             this.BindGrid();
         }

@@ -21,7 +21,7 @@ namespace person.admin
                 SqlConnection conn = DB.createConn();
                 conn.Open();
                 string id = Request.Params["id"];
-                Label1.Text = id;
+                Label1.Text = HttpUtility.HtmlEncode(id);
                 SqlCommand read_us = new SqlCommand("select * from 商品 where id=@id", conn);
                 read_us.Parameters.AddWithValue("@id", (object)id ?? DBNull.Value);
                 SqlDataReader reader_us;
@@ -39,6 +39,8 @@ namespace person.admin
                     Freetextbox1.Text = reader_us["附加说明"].ToString();
 
                 }
+                reader_us.Close();
+                conn.Close();
 
             }
         }
@@ -67,14 +69,21 @@ namespace person.admin
             SqlConnection conn = DB.createConn();
             conn.Open();
             string id = Label1.Text;
-            SqlCommand read_insu = new SqlCommand("insert into intructs_aib (遗失时间,地点,gkind,亲人,名字,性别,年龄,体貌特征,衣着,发型,方言,鞋子,随身物品,原始照片,附加说明) values (@遗失时间,@地点,@gkind,@亲人,@名字,@性别,@年龄,@体貌特征,@衣着,@发型,@生日,@方言,@鞋子,@随身物品,@原始照片,@附加说明 ) select @@Identity", conn);
+            SqlCommand read_insu = new SqlCommand("insert into intructs_aib (遗失时间,地点,gkind,亲人,名字,性别,年龄,体貌特征,衣着,发型,方言,鞋子,随身物品,原始照片,附加说明) values (@遗失时间,@地点,@gkind,@亲人,@名字,@性别,@年龄,@体貌特征,@衣着,@发型,@方言,@鞋子,@随身物品,@原始照片,@附加说明 ) select @@Identity", conn);
             read_insu.Parameters.AddWithValue("@遗失时间", DateTime.Now.ToString());
             read_insu.Parameters.AddWithValue("@状态", 0);
+            // The sheet holds no lost person's particulars: only its note goes in, the rest stays NULL.
+            foreach (string name in new string[] { "@地点", "@gkind", "@亲人", "@名字", "@性别", "@年龄", "@体貌特征", "@衣着", "@发型", "@方言", "@鞋子", "@随身物品", "@原始照片" })
+            {
+                read_insu.Parameters.AddWithValue(name, DBNull.Value);
+            }
+            read_insu.Parameters.AddWithValue("@附加说明", Freetextbox1.Text);
             read_insu.ExecuteNonQuery();
             SqlCommand update_user = new SqlCommand("update intructs_aidg set 附加说明 = @remark  where id =@id", conn);
             update_user.Parameters.AddWithValue("@remark", Freetextbox1.Text);
             update_user.Parameters.AddWithValue("@id", id);
             update_user.ExecuteNonQuery();
+            conn.Close();
             Response.Redirect("finddog.aspx?id=finddog");
         }
     }

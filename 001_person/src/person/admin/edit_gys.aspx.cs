@@ -97,6 +97,7 @@ namespace person.admin
             da1.Parameters.AddWithValue("@id", id);
             cn.Open();
             da1.ExecuteNonQuery();
+            cn.Close();
             try
             {
                 datanew();

@@ -53,9 +53,15 @@ namespace person.admin
             connection.Open();
             SqlCommand command = new SqlCommand(str1, connection);
             command.Parameters.AddRange(parameters);
-            command.ExecuteNonQuery();
-            command.Connection.Close();
-            connection.Close();
+            try
+            {
+                command.ExecuteNonQuery();
+            }
+            finally
+            {
+                command.Connection.Close();
+                connection.Close();
+            }
         }
 
         private string getFieldVaule(string strField)
@@ -67,6 +73,7 @@ namespace person.admin
             adapter.SelectCommand.Parameters.AddWithValue("@id", this.EditButton.ToolTip);
             DataSet dataSet = new DataSet();
             adapter.Fill(dataSet, this.tblName);
+            conn.Close();
             DataRow dr = dataSet.Tables[this.tblName].Rows[0];
             return dr[strField].ToString();
 
