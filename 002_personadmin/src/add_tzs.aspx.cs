@@ -46,6 +46,7 @@ namespace person.admin
 			mycommand1.SelectCommand.Parameters.AddWithValue("@id",newid);
 			DataSet ds1=new DataSet();
 			mycommand1.Fill(ds1,"view1"); 
+			oMyconnection.Close();
 			dr=ds1.Tables["view1"].Rows[0];
 			txtFen.Text=dr["count"].ToString();
 			dpName.Items.Add(dr["UserID"].ToString()+"-"+dr["UserName"].ToString());
@@ -113,6 +114,7 @@ namespace person.admin
 			string[] sz2=SubjectId.Split('-');
 			string sql;
 			SubjectId=sz2[0];
+			oMyconnection.Close();
 			if(btnew.Text=="修改")
 				Count=Convert.ToString(Convert.ToInt16(Count)-Convert.ToInt16(this.GetSql("select Count from tblDeail    where id=@id" ,"tblDeail","Count",new SqlParameter("@id",Session["newid"]))));
 			if(!CheckCount(SubjectId,Count))
@@ -179,6 +181,7 @@ namespace person.admin
 
 			ExeSql("Update tbluser set 积分=积分+("+Convert.ToSingle(m_Count)*Convert.ToSingle(m_价格)*Convert.ToSingle(m_积分率)+")  where userid=@userid",new SqlParameter("@userid",sz1[0]));
 			ExeSql("Delete from tblDeail  where id=@id",new SqlParameter("@id",Session["newid"]));
+			oMyconnection.Close();
 			Response.Write("<script>alert('反馈成功!');location.href='editnews.aspx';</script>");
 
 		}
@@ -191,6 +194,7 @@ namespace person.admin
 			mycommand1.SelectCommand.Parameters.AddWithValue("@id",SubjectId);
 			DataSet ds1=new DataSet();
 			mycommand1.Fill(ds1,"view1"); 
+			oMyconnection.Close();
 			dr=ds1.Tables["view1"].Rows[0];
 			if(Convert.ToInt16(dr["库存数"].ToString())<Convert.ToInt16(iCount))
 			{
@@ -207,6 +211,7 @@ namespace person.admin
 			SqlCommand myCommand1 = new SqlCommand(str1, conn1);
 			myCommand1.Parameters.AddRange(parms);
 			myCommand1.ExecuteNonQuery();
+			conn1.Close();
 		}
 		private string GetSql(string strSql,string strTableName,string strField, params SqlParameter[] parms)
 		{
@@ -217,6 +222,7 @@ namespace person.admin
 			mycommand1.SelectCommand.Parameters.AddRange(parms);
 			DataSet ds=new DataSet();
 			mycommand1.Fill(ds,strTableName); 
+			oMyconnection.Close();
 			dr=ds.Tables[strTableName].Rows[0];
 			return 	dr[strField].ToString();
 		}
